@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class Build : MonoBehaviour
+{
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class ClickSound : MonoBehaviour 
+{
+	void Start () 
+	{
+	
+	}
+
+	void Update () 
+	{
+	
+	}
+
+	void OnMouseDown() 
+	{
+
+	}
+}

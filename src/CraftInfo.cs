@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class CraftInfo : MonoBehaviour 
+{
+    public GameObject World;
+    public GameObject Stage1;
+    public GameObject CraftMenu;
+
+    void Update () 
+    {
+        if(World.GetComponent<Buildings>().CraftTable == 1)
+        {
+            Stage1.SetActive(true);
+        }
+        else
+        {
+            Stage1.SetActive(false);
+        }
+
+        if(World.GetComponent<HideImages>().hide)
+        {
+            Stage1.GetComponent<SpriteRenderer>().enabled = false;
+        }
+        else
+        {
+            Stage1.GetComponent<SpriteRenderer>().enabled = true;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class TentInfo : MonoBehaviour {
+
+    public GameObject World;
+    public GameObject TentMenu;
+	
+	void Update ()
+    {
+    
+	}
+}
