@@ -55,7 +55,7 @@ if(PlayerPrefs.GetInt("lang") == 2) {NewEvent.GetComponent<Event>().AddEvent ("Y
 if (type == "wolf") {
 if (World.GetComponent<Inventory> ().wolf >= 1) {
 World.GetComponent<CalendarAndClock> ().AddTime (1, 0);
-World.GetComponent<Inventory> ().meat = World.GetComponent<Inventory> ().meat + 1;
+World.GetComponent<Inventory> ().meat = World.GetComponent<Inventory> ().meat + 2;
 if(PlayerPrefs.GetInt("lang") == 1) {NewEvent.GetComponent<Event>().AddEvent ("Pozyskałeś 2 sztuki mięsa!");}
 if(PlayerPrefs.GetInt("lang") == 2) {NewEvent.GetComponent<Event>().AddEvent ("You gain 2 pieces of meat!");}
 World.GetComponent<Inventory> ().wolf--;

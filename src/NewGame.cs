@@ -114,14 +114,14 @@ public class NewGame : MonoBehaviour
         this.World.GetComponent<Inventory>().roots = 2;
         this.World.GetComponent<Inventory>().bad_water = 1;
         this.World.GetComponent<Inventory>().good_water = 4;
-        PlayerPrefs.SetInt("axe", 0);
-        PlayerPrefs.SetInt("knife", 1);
-        PlayerPrefs.SetInt("gun", 0);
-        PlayerPrefs.SetInt("jug", 1);
-        PlayerPrefs.SetInt("spear", 0);
-        PlayerPrefs.SetInt("rod", 1);
-        PlayerPrefs.SetInt("bow", 0);
-        PlayerPrefs.SetInt("flint", 0);
+        this.World.GetComponent<Inventory>().axe = false;
+        this.World.GetComponent<Inventory>().knife = true;
+        this.World.GetComponent<Inventory>().gun = false;
+        this.World.GetComponent<Inventory>().jug = true;
+        this.World.GetComponent<Inventory>().spear = false;
+        this.World.GetComponent<Inventory>().rod = true;
+        this.World.GetComponent<Inventory>().bow = false;
+        this.World.GetComponent<Inventory>().flint = false;
     }
 
     void New2()
@@ -173,14 +173,14 @@ public class NewGame : MonoBehaviour
         this.World.GetComponent<Inventory>().roots = 2;
         this.World.GetComponent<Inventory>().bad_water = 2;
         this.World.GetComponent<Inventory>().good_water = 1;
-        PlayerPrefs.SetInt("axe", 0);
-        PlayerPrefs.SetInt("knife", 1);
-        PlayerPrefs.SetInt("gun", 0);
-        PlayerPrefs.SetInt("jug", 0);
-        PlayerPrefs.SetInt("spear", 0);
-        PlayerPrefs.SetInt("rod", 0);
-        PlayerPrefs.SetInt("bow", 1);
-        PlayerPrefs.SetInt("flint", 0);
+        this.World.GetComponent<Inventory>().axe = false;
+        this.World.GetComponent<Inventory>().knife = true;
+        this.World.GetComponent<Inventory>().gun = false;
+        this.World.GetComponent<Inventory>().jug = false;
+        this.World.GetComponent<Inventory>().spear = false;
+        this.World.GetComponent<Inventory>().rod = false;
+        this.World.GetComponent<Inventory>().bow = true;
+        this.World.GetComponent<Inventory>().flint = false;
     }
 
     void New3()
@@ -232,13 +232,13 @@ public class NewGame : MonoBehaviour
         this.World.GetComponent<Inventory>().roots = 1;
         this.World.GetComponent<Inventory>().bad_water = 2;
         this.World.GetComponent<Inventory>().good_water = 0;
-        PlayerPrefs.SetInt("axe", 0);
-        PlayerPrefs.SetInt("knife", 1);
-        PlayerPrefs.SetInt("gun", 0);
-        PlayerPrefs.SetInt("jug", 0);
-        PlayerPrefs.SetInt("spear", 0);
-        PlayerPrefs.SetInt("rod", 0);
-        PlayerPrefs.SetInt("bow", 0);
-        PlayerPrefs.SetInt("flint", 0);
+        this.World.GetComponent<Inventory>().axe = false;
+        this.World.GetComponent<Inventory>().knife = true;
+        this.World.GetComponent<Inventory>().gun = false;
+        this.World.GetComponent<Inventory>().jug = false;
+        this.World.GetComponent<Inventory>().spear = false;
+        this.World.GetComponent<Inventory>().rod = false;
+        this.World.GetComponent<Inventory>().bow = false;
+        this.World.GetComponent<Inventory>().flint = false;
     }
 }
