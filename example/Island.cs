@@ -235,8 +235,7 @@ public sealed class Island
             Option<Eating>("Eat" + foods[i], eat).type = foods[i + 1];
         }
         Counters(eat, "baked_meat", "meat", "baked_fish_meat", "fish_meat", "strawberries", "blueberries", "roots", "nuts");
-        GameObject inventory = Submenu("Inventory", "Inventory", bar);
-        menus.Remove(Menu(inventory));
+        GameObject inventory = Submenu("Inventory", "Inventory", bar, false);
         ShowInventory show = Add<ShowInventory>(Menu(inventory));
         AbortInventory close = Option<AbortInventory>("CloseInventory", inventory);
         close.MenuToClose = inventory;
@@ -447,18 +446,22 @@ public sealed class Island
         return submenu.GetComponent<GoMenu>().Menu;
     }
 
-    // A submenu: a GoMenu, whose backdrop closes it when clicked, with its buttons in its Menu
-    // object; the OpenSubmenu button called opener, in parent, opens it.
-    GameObject Submenu(string name, string opener, GameObject parent)
+    // A submenu: a GoMenu with its buttons in its Menu object; the OpenSubmenu button called
+    // opener, in parent, opens it. Where closable, clicking its backdrop or ExitMenus closes it
+    // too; the inventory closes only by its own button, which empties its texts.
+    GameObject Submenu(string name, string opener, GameObject parent, bool closable = true)
     {
         GameObject backdrop = Make(name + "Submenu", game2);
         backdrop.AddComponent<BoxCollider>();
         backdrop.AddComponent<MeshRenderer>();
         Add<GoMenu>(backdrop).Menu = Make(name + "Buttons", backdrop, false);
-        Add<CloseGo>(backdrop, backdrop);
         Button<OpenSubmenu>(opener, parent).Menu = backdrop;
-        menus.Add(Menu(backdrop));
         submenus.Add(backdrop);
+        if (closable)
+        {
+            Add<CloseGo>(backdrop, backdrop);
+            menus.Add(Menu(backdrop));
+        }
         return backdrop;
     }
 

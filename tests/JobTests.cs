@@ -376,17 +376,24 @@ public class JobTests
         Assert.True(game["DrinkButtons"].activeInHierarchy);
         game.Clicks("DrinkSubmenu");
         Assert.False(game["DrinkButtons"].activeInHierarchy);
-        game.Clicks("Fireplace2");
-        Assert.True(game["FireplacePanel"].activeSelf);
-        Assert.False(game.Get<BoxCollider2D>("Fireplace2").enabled);
-        game.Clicks("Tent");
-        Assert.False(game["FireplacePanel"].activeSelf);
+        game.Buildings().Shipyard = 1;
+        game.Buildings().Sawmill = 1;
+        game.Buildings().Kitchen = 1;
+        game.Buildings().RainCatcher = 1;
+        game.Run("wait 0.1");
+        string[] panels = { "Fireplace2", "FireplacePanel", "Boat1", "BoatPanel", "CraftTable", "CraftPanel", "Sawmill", "SawmillPanel", "Slaughterhouse1", "SlaughterPanel", "Raincatcher", "RaincatcherPanel", "Tent", "TentPanel" };
+        for (int i = 0; i < panels.Length; i += 2)
+        {
+            game.Clicks(panels[i]);
+            Assert.True(game[panels[i + 1]].activeSelf);
+            Assert.False(game.Get<BoxCollider2D>(panels[i]).enabled);
+            Assert.True(i == 0 || !game[panels[i - 1]].activeSelf);
+        }
         game.Clicks("TentClose");
         Assert.False(game["TentPanel"].activeSelf);
-        game.Buildings().Shipyard = 1;
-        game.Run("wait 0.1");
-        game.Clicks("Boat1 BoatClose");
-        Assert.False(game["BoatPanel"].activeSelf);
+        Assert.True(game.Get<BoxCollider2D>("Tent").enabled);
+        game.Clicks("Raincatcher RaincatcherClose");
+        Assert.False(game["RaincatcherPanel"].activeSelf);
         game.Clicks("CraftTable Craft CraftJug");
         Assert.True(game.Get<MeshRenderer>("EventText").enabled);
         game.Clicks("NewEvent");
