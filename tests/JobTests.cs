@@ -128,6 +128,7 @@ public class JobTests
         Assert.Equal(2, game.Inventory().portions);
         game.Get<Rain>("World").Active = false;
         Assert.Contains("Fresh rainwater!", game.Clicks("Raincatcher DrinkRain"));
+        Assert.False(game["Rain"].activeSelf);
         Assert.Equal(85f, game.Clock().water);
         Assert.Contains("The bottle is ready!", game.Clicks("FillBottle"));
         Assert.Equal(2, game.Inventory().good_water);
@@ -196,6 +197,7 @@ public class JobTests
         Inventory items = game.Inventory();
         bool named = new[] { "deer", "rabbit", "wolf", "bird", "snake" }.Any(hunt.Contains);
         Assert.Equal(named ? 1 : 0, items.deer + items.rabbit + items.wolf + items.bird + items.snake);
+        Assert.Contains("Event: ", hunt);
         Assert.Equal("14:00", game.Text("Clock"));
     }
 
@@ -404,18 +406,20 @@ public class JobTests
     [Fact]
     public void CampPicturesFollowTheBuildingsAndHideBehindOpenPanels()
     {
-        Island game = Game.Start(1);
-        Assert.True(game["Fireplace2"].activeSelf);
-        Assert.False(game["Fireplace1"].activeSelf || game["Boat1"].activeSelf || game["Sawmill"].activeSelf);
-        Assert.False(game["BuildFireplace"].activeSelf);
-        Assert.True(game["BuildSawmill"].activeSelf);
+        Island game = Game.Start(2);
+        string[] pictures = { "Fireplace1", "Boat1", "CraftTable", "Sawmill", "Slaughterhouse1", "Raincatcher" };
+        Assert.DoesNotContain(pictures, picture => game[picture].activeSelf);
+        Assert.True(game["BuildFireplace"].activeSelf && game["Build"].activeSelf);
+        game.Buildings().FirePlace = 2;
         game.Buildings().Shipyard = 3;
+        game.Buildings().CraftTable = 1;
         game.Buildings().Sawmill = 1;
         game.Buildings().Kitchen = 1;
         game.Buildings().RainCatcher = 1;
         game.Run("wait 0.1");
-        Assert.True(game["Boat3"].activeSelf && game["Sawmill"].activeSelf && game["Slaughterhouse1"].activeSelf && game["Raincatcher"].activeSelf && game["CraftTable"].activeSelf);
-        Assert.False(game["Build"].activeSelf);
+        Assert.True(game["Fireplace5"].activeSelf && game["Boat3"].activeSelf && game["CraftTable"].activeSelf);
+        Assert.True(game["Sawmill"].activeSelf && game["Slaughterhouse1"].activeSelf && game["Raincatcher"].activeSelf);
+        Assert.False(game["BuildFireplace"].activeSelf || game["Build"].activeSelf);
         game.Clicks("Eat");
         Assert.True(game.Get<HideImages>("World").hide);
         Assert.False(game.Get<SpriteRenderer>("Boat3").enabled || game["Morning"].activeSelf);

@@ -81,6 +81,24 @@ public class RuleTests
     }
 
     [Theory]
+    [InlineData("BakedMeat", "baked_meat", 30f)]
+    [InlineData("RawMeat", "meat", 10f)]
+    [InlineData("BakedFish", "baked_fish_meat", 20f)]
+    [InlineData("RawFish", "fish_meat", 10f)]
+    [InlineData("Strawberries", "strawberries", 11f)]
+    [InlineData("Blueberries", "blueberries", 13f)]
+    [InlineData("Roots", "roots", 9f)]
+    [InlineData("Nuts", "nuts", 17f)]
+    public void EachFoodFeedsItsOwnAmount(string button, string item, float food)
+    {
+        Island game = Game.Start(3);
+        game.Set(item, 1);
+        game.Clicks("Eat Eat" + button);
+        Assert.Equal(60f + food, game.Clock().food);
+        Assert.Equal(0, (int)typeof(Inventory).GetField(item).GetValue(game.Inventory()));
+    }
+
+    [Theory]
     [InlineData(0, 50f, 40f, 43f, 42f)]
     [InlineData(1, 50f, 43f, 46f, 45f)]
     [InlineData(2, 50f, 44f, 47f, 46f)]
