@@ -43,7 +43,9 @@ public class JobTests
     public void LackingMaterialsOrAbortingBuildsNothing()
     {
         Island game = Game.Start(3);
+        var before = game.Items();
         Assert.Contains("You have not enaught materials!", game.Clicks("Build BuildSawmill Agree"));
+        Assert.Equal(before, game.Items());
         game.Clicks("BuildCraftTable Abort");
         Assert.False(game.Get<Question>("NewQuest").GameQuestion);
         Assert.Equal(string.Empty, game.Get<Question>("NewQuest").QuestID);

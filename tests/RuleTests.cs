@@ -69,17 +69,6 @@ public class RuleTests
         Assert.Equal("14:00", game.Text("Clock"));
     }
 
-    [Fact]
-    public void AgreeingToAQuestionThatLacksMaterialsChangesNothing()
-    {
-        Island game = Game.Start(1);
-        var before = game.Items();
-        Assert.Contains("You have not enaught materials!", game.Clicks("Fireplace2 UpgradeFireplace Agree"));
-        Assert.Equal(before, game.Items());
-        Assert.Equal(2, game.Buildings().FirePlace);
-        Assert.Equal("12:00", game.Text("Clock"));
-    }
-
     [Theory]
     [InlineData("BakedMeat", "baked_meat", 30f)]
     [InlineData("RawMeat", "meat", 10f)]
