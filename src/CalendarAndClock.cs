@@ -499,7 +499,7 @@ public class CalendarAndClock : MonoBehaviour
 		{
 			temperature -= 20;
 		}
-		if(Day1)
+		if(hours >= 6 && hours < 22)
 		{
 			temperature += 30;
 		}

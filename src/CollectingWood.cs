@@ -29,7 +29,7 @@ public class CollectingWood : MonoBehaviour
 	void CollectWood()
 	{
 		chance = Random.Range(1, 5);
-		chance2 = Random.Range(0, 2);
+		chance2 = Random.Range(0, 3);
 
 		World.GetComponent<Inventory>().wood += chance;
 		World.GetComponent<Inventory>().stick += chance2;

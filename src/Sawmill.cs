@@ -52,7 +52,7 @@ public class Sawmill : MonoBehaviour
 		void OnMouseDown ()
 		{
 				if (action_type == "stick") {
-						if (type == "plus" && Minus.GetComponent<Sawmill> ().fromx < World.GetComponent<Inventory> ().wood && Minus.GetComponent<Sawmill> ().fromx < 11) {
+						if (type == "plus" && Minus.GetComponent<Sawmill> ().fromx < World.GetComponent<Inventory> ().wood && Minus.GetComponent<Sawmill> ().fromx < 10) {
 								Minus.GetComponent<Sawmill> ().fromx += 1;
 						}
 						if (type == "minus" && Minus.GetComponent<Sawmill> ().fromx > 0) {
@@ -101,7 +101,7 @@ public class Sawmill : MonoBehaviour
 						}
 				} 
 				if (action_type == "plank") {
-						if (type == "plus" && Minus.GetComponent<Sawmill> ().fromx < World.GetComponent<Inventory> ().wood && Minus.GetComponent<Sawmill> ().fromx < 11) {
+						if (type == "plus" && Minus.GetComponent<Sawmill> ().fromx < World.GetComponent<Inventory> ().wood && Minus.GetComponent<Sawmill> ().fromx < 10) {
 								Minus.GetComponent<Sawmill> ().fromx += 1;
 						}
 						if (type == "minus" && Minus.GetComponent<Sawmill> ().fromx > 0) {

@@ -10,6 +10,9 @@ public class ShowInventory : MonoBehaviour
 
     void OnEnable()
     {
+        InvNames.GetComponent<TextMesh>().text = string.Empty;
+        InvValues.GetComponent<TextMesh>().text = string.Empty;
+        BoolValues.GetComponent<TextMesh>().text = string.Empty;
         ShowNames();
         ShowValues();
         ShowBool();

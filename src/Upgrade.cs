@@ -268,8 +268,8 @@ public class Upgrade : MonoBehaviour
 			{
 				if(World.GetComponent<Buildings>().FirePlace == 0)
 				{
-					NewQuest.GetComponent<Question>().AddQuest("Do you want to build firecamp?", "- wood: " + wood + " / 5\n", "",  "time: 1 hours");
-					if(wood >=5 && stick >= 0)
+					NewQuest.GetComponent<Question>().AddQuest("Do you want to build firecamp?", "- wood: " + wood + " / 5\n", "*flint or matches",  "time: 1 hours");
+					if(wood >=5 && stick >= 0 && (matches >= 1 || flint))
 					{
 						NewQuest.GetComponent<Question>().QuestID = "Campfire1";
 					}
@@ -283,8 +283,8 @@ public class Upgrade : MonoBehaviour
 				{
 					// The benefit line here carries only the time, but the tag and the material
 					// thresholds match the Polish second stage.
-					NewQuest.GetComponent<Question>().AddQuest("Do you want to upgrade firecamp?", "- wood: " + wood + " / 6\n- stick: " + stick + " / 3", "*knife",  "time: 2 hours");
-					if(wood >=6 && stick >= 3 && knife)
+					NewQuest.GetComponent<Question>().AddQuest("Do you want to upgrade firecamp?", "- wood: " + wood + " / 6\n- stick: " + stick + " / 3", "*flint or matches\n*knife",  "time: 2 hours");
+					if(wood >=6 && stick >= 3 && (matches >= 1 || flint) && knife)
 					{
 						NewQuest.GetComponent<Question>().QuestID = "Campfire2";
 					}
@@ -296,8 +296,8 @@ public class Upgrade : MonoBehaviour
 
 				if(World.GetComponent<Buildings>().FirePlace == 2 || World.GetComponent<Buildings>().FirePlace == 5)
 				{
-					NewQuest.GetComponent<Question>().AddQuest("Do you want to upgrade firecamp?", "- wood: " + wood + " / 10\n- stick: " + stick + " / 8\n- rope: " + rope + " / 2", "*knife\n*axe",  "time: 3 hours");
-					if(wood >=10 && stick >= 8 && rope >= 2 && knife && axe)
+					NewQuest.GetComponent<Question>().AddQuest("Do you want to upgrade firecamp?", "- wood: " + wood + " / 10\n- stick: " + stick + " / 8\n- rope: " + rope + " / 2", "*flint or matches\n*knife\n*axe",  "time: 3 hours");
+					if(wood >=10 && stick >= 8 && rope >= 2 && (matches >= 1 || flint) && knife && axe)
 					{
 						NewQuest.GetComponent<Question>().QuestID = "Campfire3";
 					}

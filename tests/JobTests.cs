@@ -60,7 +60,7 @@ public class JobTests
         string found = game.Clicks("Go CollectWood");
         int wood = int.Parse(Regex.Match(found, @"You found +(\d) pieces of wood").Groups[1].Value);
         Assert.Equal(4 + wood, game.Inventory().wood);
-        Assert.Equal(found.Contains("and 1 stick") ? 3 : 2, game.Inventory().stick);
+        Assert.Equal(found.Contains("and 2 sticks") ? 4 : found.Contains("and 1 stick") ? 3 : 2, game.Inventory().stick);
         Assert.Equal("13:00", game.Text("Clock"));
         Assert.False(game.Get<GoMenu>("GoSubmenu").GoSubmenu);
     }
@@ -294,6 +294,8 @@ public class JobTests
         game.Run("wait 0.1");
         Assert.True(game["Night"].activeSelf);
         Assert.False(game["Day"].activeSelf);
+        game.Clicks("Go CollectWood");
+        Assert.Equal(0f, game.Clock().temperature);
     }
 
     [Fact]
@@ -354,6 +356,10 @@ public class JobTests
         game.Clicks("CloseInventory");
         Assert.Equal(string.Empty, game.Text("InvNames") + game.Text("InvValues") + game.Text("BoolValues"));
         Assert.False(game["InventoryButtons"].activeInHierarchy);
+        game.Clicks("Inventory");
+        game.Run("escape");
+        game.Clicks("NewGame1 Inventory");
+        Assert.Equal("\nKnife\nRod\nJug", game.Text("BoolValues"));
         game.Clicks("Eat");
         Assert.Equal("baked_meat 4", game.Text("baked_meat_count"));
     }

@@ -23,6 +23,27 @@ public class RuleTests
         Assert.Equal("None", question.QuestID);
     }
 
+    [Theory]
+    [InlineData(0, "*flint or matches")]
+    [InlineData(1, "*flint or matches\n*knife")]
+    [InlineData(2, "*flint or matches\n*knife\n*axe")]
+    public void EveryEnglishCampfireStageNeedsFlintOrAMatch(int level, string tools)
+    {
+        Island game = Game.Start(1);
+        Question question = game.Get<Question>("NewQuest");
+        game.Buildings().FirePlace = level;
+        game.Inventory().wood = 10;
+        game.Inventory().stick = 8;
+        game.Inventory().axe = true;
+        game.Inventory().matches = 0;
+        game.Run("wait 0.1");
+        Assert.Contains(tools, game.Clicks(level == 0 ? "Build BuildFireplace" : "Fireplace" + level + " UpgradeFireplace"));
+        Assert.Equal("None", question.QuestID);
+        game.Inventory().flint = true;
+        game.Clicks("Abort " + (level == 0 ? "BuildFireplace" : "UpgradeFireplace"));
+        Assert.Equal("Campfire" + (level + 1), question.QuestID);
+    }
+
     [Fact]
     public void AFireLevelThatMatchesNoStageLeavesTheQuestAsItWas()
     {
