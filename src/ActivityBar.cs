@@ -24,7 +24,7 @@ public class ActivityBar : MonoBehaviour
             {
                 if (base.transform.position.x <= -8f)
                 {
-                    base.transform.Translate((Vector3.right) * 5f * Time.deltaTime);
+                    base.transform.Translate(Vector3.right * 5f * Time.deltaTime);
                 }
                 if (this.timer < 6f)
                 {
@@ -39,7 +39,7 @@ public class ActivityBar : MonoBehaviour
             {
                 if (base.transform.position.x >= -9.2f)
                 {
-                    base.transform.Translate((Vector3.left) * 5f * Time.deltaTime);
+                    base.transform.Translate(Vector3.left * 5f * Time.deltaTime);
                 }
                 if (base.transform.position.x < -9.2f)
                 {
@@ -53,7 +53,7 @@ public class ActivityBar : MonoBehaviour
             {
                 if (base.transform.position.x <= -7.2f)
                 {
-                    base.transform.Translate((Vector3.right) * 5f * Time.deltaTime);
+                    base.transform.Translate(Vector3.right * 5f * Time.deltaTime);
                 }
                 if (this.timer < 6f)
                 {
@@ -68,7 +68,7 @@ public class ActivityBar : MonoBehaviour
             {
                 if (base.transform.position.x >= -8.3f)
                 {
-                    base.transform.Translate((Vector3.left) * 5f * Time.deltaTime);
+                    base.transform.Translate(Vector3.left * 5f * Time.deltaTime);
                 }
                 if (base.transform.position.x < -8.3f)
                 {

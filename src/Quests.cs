@@ -13,7 +13,7 @@ public class Quests : MonoBehaviour {
 
 	void Update(){
 		if(Quest){
-			Name = (NewQuest.GetComponent<Question>().QuestID);
+			Name = NewQuest.GetComponent<Question>().QuestID;
 
 			if(Name == "None"){
 				if(PlayerPrefs.GetInt("lang") == 1){ NewEvent.GetComponent<Event>().AddEvent("Nie masz wystarczajaco materiałów lub narzędzi!"); }

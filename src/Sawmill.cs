@@ -30,7 +30,7 @@ public class Sawmill : MonoBehaviour
 						if (PlayerPrefs.GetInt ("lang") == 2) {
 								To.GetComponent<TextMesh> ().text = Minus.GetComponent<Sawmill> ().tox + " stick";
 						}
-						tox = (fromx * 4);
+						tox = fromx * 4;
 				}
 				if (action_type == "plank") {	
 						if (PlayerPrefs.GetInt ("lang") == 1) {
@@ -45,7 +45,7 @@ public class Sawmill : MonoBehaviour
 						if (PlayerPrefs.GetInt ("lang") == 2) {
 								To.GetComponent<TextMesh> ().text = Minus.GetComponent<Sawmill> ().tox + " plank";
 						}
-						tox = (fromx);
+						tox = fromx;
 				} 
 		}
 		

@@ -25,7 +25,7 @@ public class Searching : MonoBehaviour {
 	
 		void Search ()
 		{	
-				int zakres = 120 + (int)((World.GetComponent<CalendarAndClock> ().StatsValue) / 5);
+				int zakres = 120 + (int)(World.GetComponent<CalendarAndClock> ().StatsValue / 5);
 				chance = Random.Range (0, zakres);
 			
 				if (chance == 1) {
