@@ -41,7 +41,7 @@ public class Event : MonoBehaviour
     {
         GameEvent = true;
         // A new call replaces any message still showing, so only the latest event can be read.
-        EventText.GetComponent<TextMesh>().text = event_text1 + "";
+        EventText.GetComponent<TextMesh>().text = event_text1;
     }
     void OnMouseDown()
     {

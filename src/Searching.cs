@@ -41,9 +41,9 @@ public class Searching : MonoBehaviour {
 				} else if (chance == 6) {
 						World.GetComponent<Inventory> ().plank++;
 				} else if (chance == 8) {
-						World.GetComponent<Inventory> ().bone++;;
+						World.GetComponent<Inventory> ().bone++;
 				} else if (chance == 9) {
-						World.GetComponent<Inventory> ().bottle++;;
+						World.GetComponent<Inventory> ().bottle++;
 				} else if (chance == 14) {
 						World.GetComponent<Inventory> ().matches++;
 				} else if (chance >= 53 && chance <= 69) {
