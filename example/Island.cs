@@ -166,7 +166,6 @@ public sealed class Island
             start.World_Main = main;
             start.World2 = disable.gameObject;
         }
-        named["NewGame1"].AddComponent<ClickSound>();
         Picture("NewGame1Circle", named["NewGame1"]).AddComponent<Circles>();
 
         // The popups.
@@ -192,7 +191,6 @@ public sealed class Island
         // The sky and the clock.
         clock.Day1 = Picture("Day", game1);
         clock.Night0 = Picture("Night", game1);
-        clock.Night = clock.Night0;
         clock.Night1 = Picture("NightFire1", game1);
         clock.Night2 = Picture("NightFire2", game1);
         clock.Night3 = Picture("NightFire3", game1);
@@ -243,14 +241,11 @@ public sealed class Island
         close.text2 = show.InvValues = Text("InvValues", Menu(inventory));
         close.text3 = show.BoolValues = Text("BoolValues", Menu(inventory));
         GameObject build = Submenu("Build", "Build", bar);
-        build.AddComponent<Build>();
         Add<ActivityBar>(bar).build = build;
         string[] structures = { "Fireplace", "Campfire", "Shipyard", "Ship", "Sawmill", "Sawmill", "Raincatcher", "Raincatcher", "Slaughterhouse", "Slaught", "CraftTable", "Craft" };
         for (int i = 0; i < structures.Length; i += 2)
         {
-            Upgrade upgrade = Option<Upgrade>("Build" + structures[i], build);
-            upgrade.Name = structures[i + 1];
-            upgrade.Build = build;
+            Option<Upgrade>("Build" + structures[i], build).Name = structures[i + 1];
         }
         HideBuild sites = Add<HideBuild>(game1);
         sites.s1 = named["BuildFireplace"];
@@ -272,7 +267,6 @@ public sealed class Island
         Add<FireTime>(Text("FireWood", Menu(fire))).type = "wood";
         Add<FireTime>(Text("FireHours", Menu(fire))).type = "hours";
         FireplaceInfo fireplace = Add<FireplaceInfo>(Make("FireplaceSite", game1));
-        fireplace.FireplaceMenu = firePanel;
         GameObject[] fires = Stages("Fireplace", 6, fireplace.gameObject, o => Add<FireplaceMenu>(o).menu = firePanel);
         fireplace.Stage1 = fires[0];
         fireplace.Stage2 = fires[1];
@@ -292,10 +286,8 @@ public sealed class Island
         sail.requiments = Text("FinishRequirements", Menu(finish));
         sail.finish_text = Text("FinishText", Menu(finish));
         sail.finish_text.SetActive(false);
-        sail.Positive = sail.gameObject;
         sail.Negative = Option<CloseGo>("Stay", finish).gameObject;
         BoatInfo boat = Add<BoatInfo>(Make("BoatSite", game1));
-        boat.BoatMenu = boatPanel;
         GameObject[] boats = Stages("Boat", 5, boat.gameObject, o => Add<BoatMenu>(o).menu = o.name == "Boat5" ? shipPanel : boatPanel);
         boat.Stage1 = boats[0];
         boat.Stage2 = boats[1];
@@ -311,7 +303,6 @@ public sealed class Island
         }
         Counters(craft, "bottle", "bone", "clothes", "rag", "rope", "stick", "hook");
         CraftInfo table = Add<CraftInfo>(Make("CraftSite", game1));
-        table.CraftMenu = craftPanel;
         table.Stage1 = Stages("CraftTable", 1, table.gameObject, o => Add<CraftMenu>(o).menu = craftPanel)[0];
 
         GameObject sawmillPanel = Panel("SawmillPanel", true);
@@ -320,7 +311,6 @@ public sealed class Island
         Counters(sticks, "wood");
         Counters(planks, "plank");
         SawmillInfo sawmill = Add<SawmillInfo>(Make("SawmillSite", game1));
-        sawmill.SawmillMenu = sawmillPanel;
         sawmill.Stage1 = Stages("Sawmill", 1, sawmill.gameObject, o => Add<SawmillMenu>(o).menu = sawmillPanel)[0];
 
         GameObject slaughterPanel = Panel("SlaughterPanel", false);
@@ -340,7 +330,6 @@ public sealed class Island
         Button<DrinkRain>("DrinkRain", raincatcherPanel).type = "drink";
         Button<DrinkRain>("FillBottle", raincatcherPanel).type = "get";
         RaincatcherInfo raincatcher = Add<RaincatcherInfo>(Make("RaincatcherSite", game1));
-        raincatcher.RaincatcherMenu = raincatcherPanel;
         raincatcher.Stage1 = Stages("Raincatcher", 1, raincatcher.gameObject, o => Add<RaincatcherMenu>(o).menu = raincatcherPanel)[0];
 
         GameObject tentPanel = Panel("TentPanel", false);
@@ -355,8 +344,7 @@ public sealed class Island
             step.Hours = hours;
             step.Minus = named["SleepMinus"];
         }
-        GameObject tent = Stages("Tent", 1, game1, o => Add<TentMenu>(o).menu = tentPanel)[0];
-        Add<TentInfo>(tent).TentMenu = tent;
+        Stages("Tent", 1, game1, o => Add<TentMenu>(o).menu = tentPanel);
 
         // Death.
         Die die = Add<Die>(Make("Die", game1));
